@@ -507,6 +507,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             this.Name = "Editor";
             this.Text = "Editor";
             this.Activated += new System.EventHandler(this.Editor_Activated);
+            this.Activated += new System.EventHandler(this.MDIChild_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.MDIChild_Closing);
             this.Load += new System.EventHandler(this.Editor_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridParameter)).EndInit();

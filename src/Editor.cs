@@ -375,7 +375,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             textbox.Settings.Keywords.Add("having");
             textbox.Settings.Keywords.Add("max");
             textbox.Settings.Keywords.Add("min");
-            textbox.Settings.Keywords.Add("distict");
+            textbox.Settings.Keywords.Add("distinct");
             textbox.Settings.Keywords.Add("nvl");
             textbox.Settings.Keywords.Add("not");
             textbox.Settings.Keywords.Add("in");
@@ -527,8 +527,8 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         private void txtEditor_TextChanged(object sender, EventArgs e)
         {
 
-            // Text changes while a key is held down skip the mode and id checks below; they run
-            // again on the next change made with no key down.
+            // Text changes while a key is held down skip the mode and id checks below;
+            // txtEditor_KeyUp runs them once the key is released.
             if (KEY_DOWN)
                 return;
 
@@ -946,6 +946,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         private void txtEditor_KeyUp(object sender, KeyEventArgs e)
         {
             KEY_DOWN = false;
+            txtEditor_TextChanged(sender, e);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
@@ -25,6 +26,26 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         public SyntaxSettings Settings
         {
             get { return _Settings; }
+        }
+
+        private float _Zoom = 1f;
+        private Font _UnzoomedFont;
+
+        /// <summary>
+        /// RichTextBox's zoom, which Mono keeps but never applies: here it scales the font, within the
+        /// bounds that RichTextBox sets (between 1/64 and 64), and throws outside them.
+        /// </summary>
+        public new float ZoomFactor
+        {
+            get { return _Zoom; }
+            set
+            {
+                if (value <= 1f / 64 || value >= 64f)
+                    throw new ArgumentOutOfRangeException("ZoomFactor", value, "ZoomFactor must be between 1/64 and 64.");
+                if (_UnzoomedFont == null) _UnzoomedFont = Font;
+                _Zoom = value;
+                Font = new Font(_UnzoomedFont.FontFamily, _UnzoomedFont.Size * value, _UnzoomedFont.Style);
+            }
         }
 
         /// <summary>

@@ -33,7 +33,8 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
 
         /// <summary>
         /// RichTextBox's zoom, which Mono keeps but never applies: here it scales the font, within the
-        /// bounds that RichTextBox sets (between 1/64 and 64), and throws outside them.
+        /// bounds that RichTextBox sets (between 1/64 and 64), and throws outside them. A new font drops
+        /// the colours, so the text is coloured again.
         /// </summary>
         public new float ZoomFactor
         {
@@ -41,10 +42,11 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             set
             {
                 if (value <= 1f / 64 || value >= 64f)
-                    throw new ArgumentOutOfRangeException("ZoomFactor", value, "ZoomFactor must be between 1/64 and 64.");
+                    throw new ArgumentException("ZoomFactor must be between 1/64 and 64.");
                 if (_UnzoomedFont == null) _UnzoomedFont = Font;
                 _Zoom = value;
                 Font = new Font(_UnzoomedFont.FontFamily, _UnzoomedFont.Size * value, _UnzoomedFont.Style);
+                ProcessAllLines();
             }
         }
 

@@ -50,7 +50,7 @@ static class SqlServerStub
                 BinaryWriter w = new BinaryWriter(reply, Encoding.Unicode);
                 if (type == 0x12) PreLogin(w);
                 else if (type == 0x10) LoginAck(w);
-                else if (type == 0x01) Execute(w, Encoding.Unicode.GetString(message, HeadersLength(message), message.Length - HeadersLength(message)), new List<SqliteParameter>());
+                else if (type == 0x01) Batch(w, message);
                 else if (type == 0x03) Rpc(w, new BinaryReader(new MemoryStream(message), Encoding.Unicode));
                 else if (type == 0x06) Done(w, 0x20, 0);
                 else continue;
@@ -61,9 +61,11 @@ static class SqlServerStub
         client.Close();
     }
 
-    static int HeadersLength(byte[] message)
+    // A SQL batch: ALL_HEADERS, which starts with its own length, then the statement's text.
+    static void Batch(BinaryWriter w, byte[] message)
     {
-        return BitConverter.ToInt32(message, 0);
+        int headers = BitConverter.ToInt32(message, 0);
+        Execute(w, Encoding.Unicode.GetString(message, headers, message.Length - headers), new List<SqliteParameter>());
     }
 
     static byte[] ReadMessage(Stream s, out byte type)

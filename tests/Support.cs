@@ -42,8 +42,9 @@ namespace SqlMapEditor.Tests
             info.RedirectStandardOutput = true;
             Process process = Process.Start(info);
             process.StandardOutput.ReadLine();
-            AppDomain.CurrentDomain.DomainUnload += delegate { process.Kill(); };
-            AppDomain.CurrentDomain.ProcessExit += delegate { process.Kill(); };
+            EventHandler stop = delegate { if (!process.HasExited) process.Kill(); };
+            AppDomain.CurrentDomain.DomainUnload += stop;
+            AppDomain.CurrentDomain.ProcessExit += stop;
             string cs = "Data Source=127.0.0.1," + port + ";User ID=sqlmap;Password=sqlmap";
             ConfigManager.Default.WriteConfig("CONNECTIONSTRINGS", "SQLMAPSTORE", cs, true);
             ConfigManager.Default.WriteConfig("CONNECTIONSTRINGS", "SQLMAPEDITOREXEC", cs, true);

@@ -231,7 +231,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                     // Skips a lone "@" or "$", which is empty once stripped.
                     if (item.Trim().Length > 0)
                     {
-                        DataRow[] exp = Parameters.Select(string.Format("name='{0}'", item));
+                        DataRow[] exp = Parameters.Select(string.Format("name='{0}'", item.Replace("'", "''")));
                         if (exp == null || exp.Length == 0)
                         {
                             Parameters.Rows.Add(new object[] { item, "" });
@@ -749,6 +749,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                 dialogSqlExec dlg = new dialogSqlExec();
                 dlg.SetDataSet(ds);
                 dlg.ShowDialog();
+                dlg.Dispose();
 
             }
             catch (Exception ex)

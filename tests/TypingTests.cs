@@ -10,7 +10,8 @@ namespace SqlMapEditor.Tests
     {
         static Color ColorOf(RichTextBox box, string text)
         {
-            box.Select(box.Text.IndexOf(text), text.Length);
+            // From the end: the random SQL ID before the body may hold the same digits.
+            box.Select(box.Text.LastIndexOf(text), text.Length);
             return box.SelectionColor;
         }
 

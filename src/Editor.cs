@@ -84,8 +84,8 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             tabCtrl.SelectedTab = this.tabPag;
             if (!tabCtrl.Visible) tabCtrl.Visible = true;
         }
-        DataTable _Paramers = new DataTable();
-        public DataTable Parameters { get { return _Paramers; } }
+        DataTable _Parameters = new DataTable();
+        public DataTable Parameters { get { return _Parameters; } }
 
 
         private XmlNode _XmlNode = null;
@@ -108,7 +108,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         private string _OriginText = string.Empty;
 
 
-        public string OrignText
+        public string OriginText
         {
             get { return _OriginText; }
             set { _OriginText = value; }
@@ -205,7 +205,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         /// 
         /// </summary>
         /// <param name="Query"></param>
-        private void BuildDataParametrs(string Query)
+        private void BuildDataParameters(string Query)
         {
 
             try
@@ -409,20 +409,20 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         private void Editor_Load(object sender, EventArgs e)
         {
            
-            // Columns must exist before BuildDataParametrs adds rows.
+            // Columns must exist before BuildDataParameters adds rows.
             this.InitParameters();
             //Node가 갱신되면 Parameter항목을 갱신해준다.
             if (this.QueryXmlNode != null)
             {
 
-                BuildDataParametrs(this.NodeText);
+                BuildDataParameters(this.NodeText);
 
                 //Display 준비
                 Hashtable table = this.GetParameters();
                 string pquery = SqlTranslator.TransLate(this.QueryXmlNode, table);
                 this.txtTransLate.Text = pquery;
 
-                this.txtStaticSqlView.Text = Editor.ConvertoToStaticSQL(pquery, table);
+                this.txtStaticSqlView.Text = Editor.ConvertToStaticSQL(pquery, table);
 
 
                     // The table holds only string copies, so clearing it does not touch the grid.
@@ -484,7 +484,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
 
                     // Later edits are compared with this text, so without it the form would report
                     // Update right after a save.
-                    this.OrignText = xmlstring; //원본에 갱신해야 변경을 감지할 수 있다.
+                    this.OriginText = xmlstring; //원본에 갱신해야 변경을 감지할 수 있다.
                     this.EditorMode = EditMode.View;
 
                     MessageBox.Show("Saved");
@@ -538,7 +538,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             {
                 // Case-sensitive ordinal compare against the last loaded or saved text, so undoing
                 // an edit back to the exact text returns to View.
-                if (string.Compare(OrignText, NodeText, false) == 0)
+                if (string.Compare(OriginText, NodeText, false) == 0)
                 {
                     this.EditorMode = EditMode.View;
                 }
@@ -644,7 +644,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
         {
             try
             {
-                BuildDataParametrs(this.NodeText);
+                BuildDataParameters(this.NodeText);
             }
             catch (Exception ex)
             {
@@ -666,7 +666,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             }
         }
 
-        private static string ConvertoToStaticSQL(string query, Hashtable table)
+        private static string ConvertToStaticSQL(string query, Hashtable table)
         {
 
             
@@ -707,7 +707,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                 table = GetParameters();
                 string query = SQLQueryProvider.GetQuery(this.SQLID, table);
                 this.txtTransLate.Text = query;
-                this.txtStaticSqlView.Text = Editor.ConvertoToStaticSQL(query, table);
+                this.txtStaticSqlView.Text = Editor.ConvertToStaticSQL(query, table);
                 this.ShowMessage("정상적으로 컴파일 되었습니다.");
             }
             catch (Exception ex)
@@ -737,7 +737,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
 
 
                 this.txtTransLate.Text = query;
-                this.txtStaticSqlView.Text = Editor.ConvertoToStaticSQL(query, table);
+                this.txtStaticSqlView.Text = Editor.ConvertToStaticSQL(query, table);
 
 
                 // The parameter table is passed along with the bound SQL, not the quoted static

@@ -4,9 +4,9 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
 {
     public class ExManager
     {
-        public static event onExceptionHandller onException;
+        public static event onExceptionHandler onException;
 
-        public delegate void onExceptionHandller(Exception ex, object src);
+        public delegate void onExceptionHandler(Exception ex, object src);
 
         public static void Publish(Exception ex, object sender)
         {

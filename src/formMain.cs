@@ -56,7 +56,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             editor.SQLID = sqlid;
             editor.EditorMode = EditMode.View;
             // The rich text box changes line breaks, so edits are compared with what it reads back.
-            editor.OrignText = editor.NodeText;
+            editor.OriginText = editor.NodeText;
             return ShowEditor(editor);
         }
 

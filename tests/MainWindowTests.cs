@@ -31,7 +31,7 @@ namespace SqlMapEditor.Tests
                 Assert.Equal(EditMode.View, editor.EditorMode);
                 Assert.Equal(sqlid, editor.SQLID);
                 Assert.Contains("select 1", editor.NodeText);
-                Assert.Equal(editor.NodeText, editor.OrignText);
+                Assert.Equal(editor.NodeText, editor.OriginText);
                 editor.Close();
 
                 Editor created = formMain.Default.NewEditor();
@@ -123,7 +123,7 @@ namespace SqlMapEditor.Tests
         {
             ExManager.Publish(new Exception("nobody listens"), this);
             Exception seen = null;
-            ExManager.onExceptionHandller handler = delegate (Exception ex, object src) { seen = ex; };
+            ExManager.onExceptionHandler handler = delegate (Exception ex, object src) { seen = ex; };
             ExManager.onException += handler;
             Exception error = new Exception("listened");
             ExManager.Publish(error, this);

@@ -562,7 +562,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                     // the editor; both sides compare first, so the exchange stops once they agree.
                     if (string.Compare(currentText,newText)!=0)
                     {
-                        this.txtSQLID.Text = xmlNode.Attributes["id"].Value;
+                        this.txtSQLID.Text = newText;
                     }
 
 
@@ -682,7 +682,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             // Longest names go first so a short name never eats the start of a longer one. With
             // ID=1 and IDX=2, replacing ID first would turn "@IDX" into "'1'X"; this order gives
             // "'2'".
-            foreach (var item in dic.AsEnumerable<KeyValuePair<string, string>>().OrderByDescending(r=> r.Key.Length))
+            foreach (var item in dic.OrderByDescending(r=> r.Key.Length))
             {
 
                 //라인별로 파라미터를 버눝한다. 
@@ -703,8 +703,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                     MessageBox.Show("먼저 저장해야 번역이 가능합니다. 저장장후에 다시시도 하십시오.");
                     return;
                 }
-                Hashtable table = null;
-                table = GetParameters();
+                Hashtable table = GetParameters();
                 string query = SQLQueryProvider.GetQuery(this.SQLID, table);
                 this.txtTransLate.Text = query;
                 this.txtStaticSqlView.Text = Editor.ConvertToStaticSQL(query, table);
@@ -731,8 +730,7 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
                 {
                     ExeConnectionString = txtConnectionString.Text;
                 }
-                Hashtable table = null;
-                table = GetParameters();
+                Hashtable table = GetParameters();
                 string query = SQLQueryProvider.GetQuery(this.SQLID, table);
 
 
@@ -854,11 +852,11 @@ namespace RENRITEC.MES.FW.SQLMAP.Tools
             xDoc.PreserveWhitespace = true;
 
 
-            string xml_a = "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>\r\n<sqlMap namespace=\"mySample\" >\r\n  <statements Category =\"FWSample\" Version =\"0.0.0.1\">";
-            string xml_c = "  </statements>\r\n</sqlMap>";
+            string xmlHead = "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>\r\n<sqlMap namespace=\"mySample\" >\r\n  <statements Category =\"FWSample\" Version =\"0.0.0.1\">";
+            string xmlTail = "  </statements>\r\n</sqlMap>";
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0}{1}{2}", xml_a, xmlText, xml_c);
+            sb.AppendFormat("{0}{1}{2}", xmlHead, xmlText, xmlTail);
 
             xDoc.LoadXml(sb.ToString());
 
